@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Enterprise.Common.LiteContainer;
 using Enterprise.Common.LiteContainer.EagerInitialization;
 
 namespace Enterprise.Common.LiteContainer.EagerInitialization
@@ -29,8 +30,6 @@ namespace Enterprise.Common.LiteContainer
 
 namespace Enterprise.Common.OutprocInfrastructure
 {
-	using Enterprise.Common.LiteContainer;
-
 	public record ContainerCreatorsHolder<T>
 	(
 		Func<ILiteContainerContentManager, IEagerObjectsInitializer, T> CreateCommonContainer,

@@ -10,7 +10,12 @@ namespace BusinessRules.Scanning.OutprocInfrastructure
 		/// <summary>
 		/// Builds both containers, then serves until the parent closes standard input.
 		/// </summary>
-		public static void Run<T>(ContainerCreatorsHolder<T> creators, string serviceName, string helperSubfolder)
+		public static void Run<T>
+		(
+			ContainerCreatorsHolder<T> creators,
+			string serviceName,
+			string helperSubfolder
+		)
 		{
 			AppDomain.CurrentDomain.AssemblyResolve += (sender, args) => Assembly.LoadFrom
 			(
